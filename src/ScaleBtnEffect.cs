@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class ScaleBtnEffect : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+		// Pulses x and y to 1.1 with an elastic ease, leaving z unchanged.
+		iTween.ScaleTo(gameObject,iTween.Hash("x",1.1f,"y",1.1f,"time",0.5f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.pingPong));
+	
+	}
+	
+}
