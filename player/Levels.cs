@@ -153,7 +153,6 @@ public static class Levels
 		Draggable("Milk", 3.2f, 0.3f, "milk-bottle-with-out-cap");
 		Draggable("Egg", 1.6f, -1.7f);
 		Draggable("Mixer", 10f, -1.7f);
-		Sprite(Make("Bowl", -1.1f, -0.4f));
 		Sounds("Button_Sound", "Winning_Sound");
 		Particles("Particle1", "Particle2", "Particle3");
 	}
