@@ -10,6 +10,7 @@ public static class Host
 {
 	public const float Step = 1f / 30f;
 	const int DragSteps = 10;
+	const string Usage = "commands: click NAME, drag NAME X Y, wait SECONDS, show NAME, quit";
 
 	public static void Start()
 	{
@@ -38,11 +39,11 @@ public static class Host
 			else if (words[0] == "show")
 				Show(words[1]);
 			else
-				Console.WriteLine("commands: click NAME, drag NAME X Y, wait SECONDS, show NAME, quit");
+				Console.WriteLine(Usage);
 		}
 		catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
 		{
-			Console.WriteLine("commands: click NAME, drag NAME X Y, wait SECONDS, show NAME, quit");
+			Console.WriteLine(Usage);
 		}
 		return true;
 	}

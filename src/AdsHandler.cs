@@ -32,7 +32,7 @@ public class AdsHandler{
 		Chartboost.showInterstitial (CBLocation.Default);
 	}
 	public void ShowIntestitial(){
-		Chartboost.showInterstitial (CBLocation.Default);
+		ShowChartbost ();
 	}
     
 }

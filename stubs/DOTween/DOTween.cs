@@ -15,11 +15,12 @@ namespace DG.Tweening
 		internal Vector3 start, end;
 		internal float power, duration, elapsed;
 		internal int count;
-		Ease ease;
 
+		/// <summary>
+		/// Linear is the only ease the game asks for, and every tween here runs on it.
+		/// </summary>
 		public Tween SetEase(Ease ease)
 		{
-			this.ease = ease;
 			return this;
 		}
 

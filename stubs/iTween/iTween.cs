@@ -13,6 +13,8 @@ public class iTween : MonoBehaviour
 	string kind;
 	Hashtable args;
 	float delay, duration, elapsed;
+	EaseType ease;
+	LoopType loop;
 	bool begun;
 	Vector3 from, to;
 
@@ -65,7 +67,9 @@ public class iTween : MonoBehaviour
 		iTween tween = target.AddComponent<iTween>();
 		tween.kind = kind;
 		tween.args = new Hashtable(args, StringComparer.OrdinalIgnoreCase);
-		tween.delay = Number("delay", 0f, args);
+		tween.delay = Number("delay", 0f, tween.args);
+		tween.ease = tween.args.ContainsKey("easetype") ? (EaseType)tween.args["easetype"] : EaseType.linear;
+		tween.loop = tween.args.ContainsKey("looptype") ? (LoopType)tween.args["looptype"] : LoopType.none;
 	}
 
 	static float Number(string key, float value, Hashtable args)
@@ -104,7 +108,6 @@ public class iTween : MonoBehaviour
 		if (!begun)
 			Begin();
 		float run = elapsed - delay;
-		LoopType loop = args.ContainsKey("looptype") ? (LoopType)args["looptype"] : LoopType.none;
 		float p = duration <= 0f ? 1f : run / duration;
 		if (loop == LoopType.loop)
 			p = p % 1f;
@@ -131,7 +134,6 @@ public class iTween : MonoBehaviour
 	float Ease(float p)
 	{
 		const float back = 1.70158f;
-		EaseType ease = args.ContainsKey("easetype") ? (EaseType)args["easetype"] : EaseType.linear;
 		switch (ease)
 		{
 			case EaseType.easeOutSine:
