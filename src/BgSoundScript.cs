@@ -2,10 +2,17 @@ using UnityEngine;
 
 public class BgSoundScript : MonoBehaviour {
 
+	static BgSoundScript instance;
+
 	// Use this for initialization
 	void Start () {
 
-		// Keeps this object, and its music, alive across scene loads.
+		// Keeps the first such object, and its music, alive across scene loads; a later copy removes itself.
+		if (instance != null) {
+			Destroy(gameObject);
+			return;
+		}
+		instance = this;
 		DontDestroyOnLoad(gameObject);
 
 	}

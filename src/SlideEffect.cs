@@ -31,7 +31,7 @@ public class SlideEffect : MonoBehaviour {
 
 	/// <summary>
 	/// Clears the shared flag and waits 0.5 seconds before rotating. The component removes itself
-	/// time seconds after the rotation starts.
+	/// once the rotation is done.
 	/// </summary>
 	IEnumerator slideEffect(float angle,float time ,float speed,string axis) {
 		
@@ -40,7 +40,8 @@ public class SlideEffect : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 	
 		iTween.RotateTo(gameObject,iTween.Hash(axis,angle,"time",time,"speed",speed,"onComplete","rotateDone","onCompleteTarget",gameObject));
-		yield return new WaitForSeconds (time);
+		while (!isSlideEffectDone)
+			yield return null;
 
 		Destroy (gameObject.GetComponent <SlideEffect>());
 

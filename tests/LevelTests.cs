@@ -14,6 +14,12 @@ public class LevelTests
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.NotNull(Game.Find("Bg_Sound"));
 		Assert.NotNull(Game.Find("Flour"));
+		Game.Load(0);
+		Game.Do("wait 0.5");
+		GameObject music = Game.Find("Bg_Sound");
+		music.SetActive(false);
+		Assert.Null(Game.Find("Bg_Sound"));
+		music.SetActive(true);
 	}
 
 	[Fact]
