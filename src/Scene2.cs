@@ -277,7 +277,7 @@ public class Scene2 : MonoBehaviour {
 				// The wait lets the cutter reach the dough before the cut-out shape appears under
 				// it.
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(foot_prefab,new Vector3(1.057237f,0.9001198f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(foot_prefab,new Vector3(1.057237f,0.9001198f,0f), Quaternion.identity);
 				// Cut-outs go under Prefab_Holder so they stay grouped in the scene.
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
@@ -289,7 +289,7 @@ public class Scene2 : MonoBehaviour {
 			else if(GameManager.Instance.shape_count == 1){
 				iTween.MoveTo (GameObject.Find ("Shape1"), iTween.Hash ("x", -0.9853351f, "y", 0.87984f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(foot_prefab,new Vector3(-1.001985f,0.9001198f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(foot_prefab,new Vector3(-1.001985f,0.9001198f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape1"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -298,7 +298,7 @@ public class Scene2 : MonoBehaviour {
 			else if (GameManager.Instance.shape_count == 2) {
 				iTween.MoveTo (GameObject.Find ("Shape1"), iTween.Hash ("x", -1.017219f, "y", -1.293443f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(foot_prefab,new Vector3(-1.030988f,-1.275115f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(foot_prefab,new Vector3(-1.030988f,-1.275115f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape1"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -307,7 +307,7 @@ public class Scene2 : MonoBehaviour {
 			else if (GameManager.Instance.shape_count == 3) {
 				iTween.MoveTo (GameObject.Find ("Shape1"), iTween.Hash ("x", 1.043708f, "y", -1.270774f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(foot_prefab,new Vector3(1.028235f,-1.246112f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(foot_prefab,new Vector3(1.028235f,-1.246112f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				// After the fourth stamp the cutter leaves to x 10 and the celebration starts; it
@@ -326,7 +326,7 @@ public class Scene2 : MonoBehaviour {
 				hi.SetActive(false);
 				iTween.MoveTo (GameObject.Find ("Shape2"), iTween.Hash ("x", 1.055139f, "y", 1.007325f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(bone_prefab,new Vector3(1.057237f,0.9001198f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(bone_prefab,new Vector3(1.057237f,0.9001198f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape2"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -335,7 +335,7 @@ public class Scene2 : MonoBehaviour {
 			else if(GameManager.Instance.shape_count == 1){
 				iTween.MoveTo (GameObject.Find ("Shape2"), iTween.Hash ("x", -1.000126f, "y", 0.9962791f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(bone_prefab,new Vector3(-1.001985f,0.9001198f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(bone_prefab,new Vector3(-1.001985f,0.9001198f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape2"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -344,7 +344,7 @@ public class Scene2 : MonoBehaviour {
 			else if (GameManager.Instance.shape_count == 2) {
 				iTween.MoveTo (GameObject.Find ("Shape2"), iTween.Hash ("x", -1.036708f, "y", -1.186658f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(bone_prefab,new Vector3(-1.030988f,-1.275115f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(bone_prefab,new Vector3(-1.030988f,-1.275115f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape2"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -353,7 +353,7 @@ public class Scene2 : MonoBehaviour {
 			else if (GameManager.Instance.shape_count == 3) {
 				iTween.MoveTo (GameObject.Find ("Shape2"), iTween.Hash ("x", 1.034244f, "y", -1.14892f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(bone_prefab,new Vector3(1.028235f,-1.246112f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(bone_prefab,new Vector3(1.028235f,-1.246112f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape2"), iTween.Hash ("x", 10.0f));
@@ -368,7 +368,7 @@ public class Scene2 : MonoBehaviour {
 				hi.SetActive(false);
 				iTween.MoveTo (GameObject.Find ("Shape3"), iTween.Hash ("x", 1.062138f, "y", 0.9023338f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(round_prefab,new Vector3(1.057237f,0.9001198f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(round_prefab,new Vector3(1.057237f,0.9001198f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape3"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -377,7 +377,7 @@ public class Scene2 : MonoBehaviour {
 			else if(GameManager.Instance.shape_count == 1){
 				iTween.MoveTo (GameObject.Find ("Shape3"), iTween.Hash ("x", -0.9815842f, "y", 0.87413f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(round_prefab,new Vector3(-1.001985f,0.9001198f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(round_prefab,new Vector3(-1.001985f,0.9001198f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape3"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -386,7 +386,7 @@ public class Scene2 : MonoBehaviour {
 			else if (GameManager.Instance.shape_count == 2) {
 				iTween.MoveTo (GameObject.Find ("Shape3"), iTween.Hash ("x", -0.9970844f, "y", -1.268526f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(round_prefab,new Vector3(-1.030988f,-1.275115f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(round_prefab,new Vector3(-1.030988f,-1.275115f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape3"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -395,7 +395,7 @@ public class Scene2 : MonoBehaviour {
 			else if (GameManager.Instance.shape_count == 3) {
 				iTween.MoveTo (GameObject.Find ("Shape3"), iTween.Hash ("x", 1.004132f, "y", -1.214894f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(round_prefab,new Vector3(1.028235f,-1.246112f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(round_prefab,new Vector3(1.028235f,-1.246112f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape3"), iTween.Hash ("x", 10.0f));
@@ -410,7 +410,7 @@ public class Scene2 : MonoBehaviour {
 				hi.SetActive(false);
 				iTween.MoveTo (GameObject.Find ("Shape4"), iTween.Hash ("x", 1.062138f, "y", 0.9023338f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(cat_prefab,new Vector3(1.057237f,0.9001198f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(cat_prefab,new Vector3(1.057237f,0.9001198f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape4"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -419,7 +419,7 @@ public class Scene2 : MonoBehaviour {
 			else if(GameManager.Instance.shape_count == 1){
 				iTween.MoveTo (GameObject.Find ("Shape4"), iTween.Hash ("x", -1.013396f, "y", 0.905663f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(cat_prefab,new Vector3(-1.001985f,0.9001198f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(cat_prefab,new Vector3(-1.001985f,0.9001198f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape4"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -428,7 +428,7 @@ public class Scene2 : MonoBehaviour {
 			else if (GameManager.Instance.shape_count == 2) {
 				iTween.MoveTo (GameObject.Find ("Shape4"), iTween.Hash ("x", -1.037426f, "y", -1.2725f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(cat_prefab,new Vector3(-1.030988f,-1.275115f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(cat_prefab,new Vector3(-1.030988f,-1.275115f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape4"), iTween.Hash ("x", 0.0f,"y",3.84f));
@@ -437,7 +437,7 @@ public class Scene2 : MonoBehaviour {
 			else if (GameManager.Instance.shape_count == 3) {
 				iTween.MoveTo (GameObject.Find ("Shape4"), iTween.Hash ("x", 1.004132f, "y", -1.256891f));
 				yield return new WaitForSeconds (.8f);
-				prefab_holder=Instantiate(cat_prefab,new Vector3(1.028235f,-1.246112f,0f), Quaternion.identity) as GameObject;
+				prefab_holder=Instantiate(cat_prefab,new Vector3(1.028235f,-1.246112f,0f), Quaternion.identity);
 				prefab_holder.transform.parent = GameObject.Find("Prefab_Holder").transform;
 				yield return new WaitForSeconds (1f);
 				iTween.MoveTo (GameObject.Find ("Shape4"), iTween.Hash ("x", 10.0f));

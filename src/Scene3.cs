@@ -20,7 +20,7 @@ public class Scene3 : MonoBehaviour {
 	/// </summary>
 	public void Scalebuttoneffectdestroy(GameObject Givenobject)
 	{
-		Destroy(Givenobject.GetComponent<ScaleBtnEffect>() as ScaleBtnEffect);
+		Destroy(Givenobject.GetComponent<ScaleBtnEffect>());
 		iTween.Stop(Givenobject);
 		iTween.ScaleTo(Givenobject,iTween.Hash("x",1f,"y",1f));
 	}
@@ -30,7 +30,7 @@ public class Scene3 : MonoBehaviour {
 	}
 	public void dragdestroy(GameObject Givenobject)
 	{
-		Destroy(Givenobject.GetComponent<Drag2>() as Drag2);
+		Destroy(Givenobject.GetComponent<Drag2>());
 	}
 	// Use this for initialization
 	void Start () {
@@ -39,70 +39,70 @@ public class Scene3 : MonoBehaviour {
 		if(GameManager.Instance.shape_selection == 1){
 			// Positions are world positions. Setting transform.parent afterwards keeps the world
 			// position, so these values do not depend on where the Tray sits.
-			prefab_holder = Instantiate(foot_prefab, new Vector3(-1.27f, 0.34f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(foot_prefab, new Vector3(-1.27f, 0.34f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 
-			prefab_holder = Instantiate(foot_prefab, new Vector3(0.02f, 0.32f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(foot_prefab, new Vector3(0.02f, 0.32f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(foot_prefab, new Vector3(-1.3f, -0.26f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(foot_prefab, new Vector3(-1.3f, -0.26f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(foot_prefab, new Vector3(0.1f, -0.24f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(foot_prefab, new Vector3(0.1f, -0.24f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 		}
 		else if(GameManager.Instance.shape_selection == 2){
-			prefab_holder = Instantiate(bone_prefab, new Vector3(-1.488933f, 0.21f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(bone_prefab, new Vector3(-1.488933f, 0.21f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(bone_prefab, new Vector3(-0.2791945f, 0.2212461f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(bone_prefab, new Vector3(-0.2791945f, 0.2212461f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(bone_prefab, new Vector3(-0.8801312f, -0.278691f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(bone_prefab, new Vector3(-0.8801312f, -0.278691f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(bone_prefab, new Vector3(0.2484317f, -0.3024606f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(bone_prefab, new Vector3(0.2484317f, -0.3024606f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 		}
 		else if(GameManager.Instance.shape_selection == 3){
-			prefab_holder = Instantiate(round_prefab, new Vector3(-1.572f, 0.26f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(round_prefab, new Vector3(-1.572f, 0.26f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(round_prefab, new Vector3(-0.344f, 0.283f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(round_prefab, new Vector3(-0.344f, 0.283f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(round_prefab, new Vector3(-0.9517576f, -0.24f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(round_prefab, new Vector3(-0.9517576f, -0.24f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(round_prefab, new Vector3(0.31f, -0.22f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(round_prefab, new Vector3(0.31f, -0.22f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 		}
 		else if(GameManager.Instance.shape_selection == 4){
-			prefab_holder = Instantiate(cat_prefab, new Vector3(-1.506156f, 0.2774088f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(cat_prefab, new Vector3(-1.506156f, 0.2774088f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(cat_prefab, new Vector3(-0.2691033f, 0.2725912f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(cat_prefab, new Vector3(-0.2691033f, 0.2725912f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(cat_prefab, new Vector3(-0.8925865f, -0.2174087f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(cat_prefab, new Vector3(-0.8925865f, -0.2174087f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 			
-			prefab_holder = Instantiate(cat_prefab, new Vector3(0.3123269f, -0.2648176f), Quaternion.identity) as GameObject;
+			prefab_holder = Instantiate(cat_prefab, new Vector3(0.3123269f, -0.2648176f), Quaternion.identity);
 			prefab_holder.transform.localScale = new Vector3(0.5f,0.5f,0f);
 			prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 		}

@@ -133,7 +133,7 @@ public class Scene4 : MonoBehaviour {
 		GameObject.Find("Pick_Sound").GetComponent<AudioSource>().Play();
 		curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y,screenPoint.z);
 		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint + offset);
-		Obj_1 = Instantiate(Necklace_Array[btn-1]) as GameObject;
+		Obj_1 = Instantiate(Necklace_Array[btn-1]);
 		Obj_1.transform.position = new Vector3(curPosition.x, curPosition.y, 0);
 		// Spawned at the tap point. Parenting keeps that world position, so the jump starts there
 		// and lands on a point local to Necklace.
@@ -176,7 +176,7 @@ public class Scene4 : MonoBehaviour {
 		GameObject.Find("Pick_Sound").GetComponent<AudioSource>().Play();
 		curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y,screenPoint.z);
 		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint + offset);
-		Obj_1 = Instantiate(Hat_Array[btn-1]) as GameObject;
+		Obj_1 = Instantiate(Hat_Array[btn-1]);
 		Obj_1.transform.position = new Vector3(curPosition.x, curPosition.y, 0);
 		Obj_1.transform.parent = GameObject.Find("Hats").transform;
 		if(btn == 1){
