@@ -17,7 +17,7 @@ public class Drag: MonoBehaviour {
 	/// </summary>
 	public static Vector2 setPosOnUP;
 
-	private GameObject Objectname;
+	private GameObject sceneObject;
 
 	// Liên kết các hàm do người lập trình khác tạo ra
 
@@ -31,7 +31,7 @@ public class Drag: MonoBehaviour {
 
 		// Looked up by name once. SceneNo1 must carry Scene1, or every GetComponent<Scene1>() call
 		// below throws.
-		Objectname = GameObject.Find("SceneNo1");
+		sceneObject = GameObject.Find("SceneNo1");
 
 		
 	}
@@ -57,7 +57,7 @@ public class Drag: MonoBehaviour {
 
 		if (transform.name == "Flour") {
 			
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
 			// Sorting order 10 lifts the dragged sprite above the others. Release puts it back to
 			// 2.
 			gameObject.GetComponent<tk2dSprite>().SortingOrder=10;
@@ -67,7 +67,7 @@ public class Drag: MonoBehaviour {
 
 		else if (transform.name == "Water_Bottle") {
 			
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
 			gameObject.GetComponent<tk2dSprite>().SortingOrder=10;
 
 			
@@ -75,7 +75,7 @@ public class Drag: MonoBehaviour {
 
 		else if (transform.name == "Wheat") {
 			
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
 			gameObject.GetComponent<tk2dSprite>().SortingOrder=10;
 
 
@@ -83,7 +83,7 @@ public class Drag: MonoBehaviour {
 
 		else if (transform.name == "Milk") {
 			
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
 			gameObject.GetComponent<tk2dSprite>().SortingOrder=10;
 
 			// Milk switches to its uncapped sprite on press. Release does not switch it back.
@@ -96,14 +96,14 @@ public class Drag: MonoBehaviour {
 		else if (transform.name == "Egg") {
 			
 			// Egg and Mixer keep their sorting order while dragged.
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
 
 
 		}
 
 		else if (transform.name == "Mixer") {
 			
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffectdestroy (gameObject);
 
 
 		}
@@ -135,9 +135,9 @@ public class Drag: MonoBehaviour {
 
 
 				// dragdestroy runs before the ingredient handler.
-				Objectname.GetComponent<Scene1>().dragdestroy (gameObject);
+				sceneObject.GetComponent<Scene1>().dragdestroy (gameObject);
 
-				Objectname.GetComponent<Scene1> ().flour_drag ();
+				sceneObject.GetComponent<Scene1> ().flour_drag ();
 
 
 			}
@@ -148,8 +148,8 @@ public class Drag: MonoBehaviour {
 			if (transform.position.x > -2.74f && transform.position.x < 0.49f && transform.position.y < 1.25f && transform.position.y > -2.08f) {
 
 
-				Objectname.GetComponent<Scene1>().dragdestroy (gameObject);
-				Objectname.GetComponent<Scene1> ().water_drag ();
+				sceneObject.GetComponent<Scene1>().dragdestroy (gameObject);
+				sceneObject.GetComponent<Scene1> ().water_drag ();
 
 
 			}
@@ -160,8 +160,8 @@ public class Drag: MonoBehaviour {
 			if (transform.position.x > -2.74f && transform.position.x < 0.49f && transform.position.y < 1.25f && transform.position.y > -2.08f) {
 
 
-				Objectname.GetComponent<Scene1>().dragdestroy (gameObject);
-				Objectname.GetComponent<Scene1> ().wheat_drag ();
+				sceneObject.GetComponent<Scene1>().dragdestroy (gameObject);
+				sceneObject.GetComponent<Scene1> ().wheat_drag ();
 
 
 			}
@@ -173,8 +173,8 @@ public class Drag: MonoBehaviour {
 			if (transform.position.x > -2.74f && transform.position.x < 0.49f && transform.position.y < 1.25f && transform.position.y > -2.08f) {
 
 
-				Objectname.GetComponent<Scene1>().dragdestroy (gameObject);
-				Objectname.GetComponent<Scene1> ().milk_drag ();
+				sceneObject.GetComponent<Scene1>().dragdestroy (gameObject);
+				sceneObject.GetComponent<Scene1> ().milk_drag ();
 
 
 			}
@@ -186,8 +186,8 @@ public class Drag: MonoBehaviour {
 			if (transform.position.x > -2.74f && transform.position.x < 0.49f && transform.position.y < 1.25f && transform.position.y > -2.08f) {
 
 
-				Objectname.GetComponent<Scene1>().dragdestroy (gameObject);
-				Objectname.GetComponent<Scene1> ().egg_drag ();
+				sceneObject.GetComponent<Scene1>().dragdestroy (gameObject);
+				sceneObject.GetComponent<Scene1> ().egg_drag ();
 
 
 			}
@@ -199,8 +199,8 @@ public class Drag: MonoBehaviour {
 			if (transform.position.x > -2.74f && transform.position.x < 0.49f && transform.position.y < 1.25f && transform.position.y > -2.08f) {
 
 
-				Objectname.GetComponent<Scene1>().dragdestroy (gameObject);
-				Objectname.GetComponent<Scene1> ().mixer_drag ();
+				sceneObject.GetComponent<Scene1>().dragdestroy (gameObject);
+				sceneObject.GetComponent<Scene1> ().mixer_drag ();
 
 
 			}
@@ -235,7 +235,7 @@ public class Drag: MonoBehaviour {
 		if (transform.name == "Flour") {
 
 
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
 			gameObject.GetComponent<tk2dSprite>().SortingOrder=2;
 
 
@@ -244,7 +244,7 @@ public class Drag: MonoBehaviour {
 		else if (transform.name == "Water_Bottle") {
 
 
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
 			gameObject.GetComponent<tk2dSprite>().SortingOrder=2;
 
 		}
@@ -252,7 +252,7 @@ public class Drag: MonoBehaviour {
 		else if (transform.name == "Wheat") {
 
 
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
 
 			gameObject.GetComponent<tk2dSprite>().SortingOrder=2;
 		}
@@ -260,21 +260,21 @@ public class Drag: MonoBehaviour {
 		else if (transform.name == "Milk") {
 
 
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
 
 			gameObject.GetComponent<tk2dSprite>().SortingOrder=2;
 		}
 		else if (transform.name == "Egg") {
 
 
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
 
 		}
 
 		else if (transform.name == "Mixer") {
 
 
-			Objectname.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
+			sceneObject.GetComponent<Scene1> ().Scalebuttoneffect (gameObject);
 
 		}
 

@@ -12,7 +12,7 @@ public class Drag1: MonoBehaviour {
 	/// </summary>
 	public static Vector2 setPosOnUP;
 
-	private GameObject Objectname;
+	private GameObject sceneObject;
 
 	// Liên kết các hàm do người lập trình khác tạo ra
 
@@ -25,7 +25,7 @@ public class Drag1: MonoBehaviour {
 	void Awake() {
 
 		// Needs an object named SceneNo2 carrying Scene2.
-		Objectname = GameObject.Find("SceneNo2");
+		sceneObject = GameObject.Find("SceneNo2");
 
 		
 	}
@@ -47,7 +47,7 @@ public class Drag1: MonoBehaviour {
 
 		if (transform.name == "Roller") {
 			
-			Objectname.GetComponent<Scene2> ().Scalebuttoneffectdestroy (gameObject);
+			sceneObject.GetComponent<Scene2> ().Scalebuttoneffectdestroy (gameObject);
 
 
 		}
@@ -74,9 +74,9 @@ public class Drag1: MonoBehaviour {
 			if (transform.position.x > -2.83f && transform.position.x <  2.65f && transform.position.y < 2.5f && transform.position.y > -2.68f) {
 
 
-				Objectname.GetComponent<Scene2>().dragdestroy (gameObject);
+				sceneObject.GetComponent<Scene2>().dragdestroy (gameObject);
 
-				Objectname.GetComponent<Scene2> ().roller_drag ();
+				sceneObject.GetComponent<Scene2> ().roller_drag ();
 
 
 			}
@@ -91,9 +91,9 @@ public class Drag1: MonoBehaviour {
 			if (transform.position.x > -2.83f && transform.position.x <  2.65f && transform.position.y < 2.5f && transform.position.y > -2.68f) {
 
 
-				Objectname.GetComponent<Scene2>().dragdestroy (gameObject);
+				sceneObject.GetComponent<Scene2>().dragdestroy (gameObject);
 
-				Objectname.GetComponent<Scene2> ().shape1_drag();
+				sceneObject.GetComponent<Scene2> ().shape1_drag();
 
 
 			}
@@ -128,7 +128,7 @@ public class Drag1: MonoBehaviour {
 		if (transform.name == "Roller") {
 
 
-			Objectname.GetComponent<Scene2> ().Scalebuttoneffect (gameObject);
+			sceneObject.GetComponent<Scene2> ().Scalebuttoneffect (gameObject);
 
 
 		}

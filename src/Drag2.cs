@@ -9,7 +9,7 @@ public class Drag2: MonoBehaviour {
 
 	public static Vector2 setPosOnUP;
 
-	private GameObject Objectname;
+	private GameObject sceneObject;
 
 	// Liên kết các hàm do người lập trình khác tạo ra
 
@@ -22,7 +22,7 @@ public class Drag2: MonoBehaviour {
 	void Awake() {
 
 		// Needs an object named SceneNo3 carrying Scene3.
-		Objectname = GameObject.Find("SceneNo3");
+		sceneObject = GameObject.Find("SceneNo3");
 
 		
 	}
@@ -44,7 +44,7 @@ public class Drag2: MonoBehaviour {
 
 		if (transform.name == "Tray") {
 			
-			Objectname.GetComponent<Scene3> ().Scalebuttoneffectdestroy (gameObject);
+			sceneObject.GetComponent<Scene3> ().Scalebuttoneffectdestroy (gameObject);
 
 
 		}
@@ -71,7 +71,7 @@ public class Drag2: MonoBehaviour {
 			if (transform.position.x > -2.17f && transform.position.x <  2.17f && transform.position.y < 0.59f && transform.position.y > -2.09f) {
 
 
-				Objectname.GetComponent<Scene3>().dragdestroy (gameObject);
+				sceneObject.GetComponent<Scene3>().dragdestroy (gameObject);
 
 
 
@@ -109,7 +109,7 @@ public class Drag2: MonoBehaviour {
 		if (transform.name == "Tray") {
 
 
-			Objectname.GetComponent<Scene3> ().Scalebuttoneffect (gameObject);
+			sceneObject.GetComponent<Scene3> ().Scalebuttoneffect (gameObject);
 
 
 		}

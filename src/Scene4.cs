@@ -85,7 +85,7 @@ public class Scene4 : MonoBehaviour {
 	/// After 0.5 s, slides the scroll position from start to end over duration seconds. Mathf.Lerp
 	/// clamps t, so the last frame lands exactly on endPosition even when t0 passes 1.
 	/// </summary>
-	IEnumerator AutoScroll(UnityEngine.UI.ScrollRect srollRect, float startPosition, float endPosition, float duration)
+	IEnumerator AutoScroll(UnityEngine.UI.ScrollRect scrollRect, float startPosition, float endPosition, float duration)
 	{
 		yield return new WaitForSeconds(0.5f);
 		print("L");
@@ -93,7 +93,7 @@ public class Scene4 : MonoBehaviour {
 		while (t0 < 1)
 		{
 			t0 += Time.deltaTime / duration;
-			srollRect.horizontalNormalizedPosition = Mathf.Lerp(startPosition, endPosition, t0);
+			scrollRect.horizontalNormalizedPosition = Mathf.Lerp(startPosition, endPosition, t0);
 			yield return null;
 		}
 	}

@@ -119,7 +119,7 @@ public class Scene5 : MonoBehaviour
 	/// Scrolls a tray from startPosition to endPosition over duration seconds after a 0.5 s pause.
 	/// t can pass 1 on the last frame, so the final step may land slightly past endPosition.
 	/// </summary>
-	IEnumerator AutoScroll(ScrollRect srollRect, float startPosition, float endPosition, float duration)
+	IEnumerator AutoScroll(ScrollRect scrollRect, float startPosition, float endPosition, float duration)
 	{
 		yield return new WaitForSeconds (0.5f);
 
@@ -132,7 +132,7 @@ public class Scene5 : MonoBehaviour
 			// With duration 1 and 60 frames per second, t grows by about 0.0167 per frame and the
 			// scroll takes about 60 frames.
 			t += Time.deltaTime / duration;
-			srollRect.horizontalNormalizedPosition = Mathf.Lerp(startPosition, endPosition, t);
+			scrollRect.horizontalNormalizedPosition = Mathf.Lerp(startPosition, endPosition, t);
 			yield return null;
 		}
 	}
